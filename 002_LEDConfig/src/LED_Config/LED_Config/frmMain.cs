@@ -86,7 +86,7 @@ namespace ValdeVan
             if (SP.IsOpen == true)
                 SP.Close();
 
-            if (SerialPort.GetPortNames() != null)
+            if (SerialPort.GetPortNames().Length > 0)
             {
                 foreach (string COM in SerialPort.GetPortNames())
                 {
@@ -176,65 +176,65 @@ namespace ValdeVan
             switch (SP.bMessageType)
             {
                 #region Return error
-                case SerialMessage.MessageType.Return_error:
+                case SerialMessage.MessageType.NACK:
                     break;
                 #endregion
 
                 #region Return msg
-                case SerialMessage.MessageType.Return_msg:
+                case SerialMessage.MessageType.ACK:
                     
                     break;
                 #endregion
 
                 #region Firmware Row
-                case SerialMessage.MessageType.Firmware_row:
+                case SerialMessage.MessageType.FW_DATA:
                     break;
                 #endregion
 
                 #region Send Temp / RH
-                case SerialMessage.MessageType.Send_current_settings:
+                case SerialMessage.MessageType.READ_CURRENT_DATA:
                     UpdateLiveData(SP.abMessageBody);
                     break;
                 #endregion
 
                 #region Send device info
-                case SerialMessage.MessageType.Send_info:
+                case SerialMessage.MessageType.READ_DEVICE_INFO:
                     UpdateDeviceInfo(SP.abMessageBody);
                     break;
                 #endregion
 
                 #region Send device settings
-                case SerialMessage.MessageType.Send_all_settings:
+                case SerialMessage.MessageType.READ_CURRENT_DEVICE_SETTINGS:
                     UpdateDeviceSettings(SP.abMessageBody);
                     break;
                 #endregion
 
                 #region Get Token
-                case SerialMessage.MessageType.Get_token:
+                case SerialMessage.MessageType.DETECT_PORT:
                     if (SP.abMessageBody[0] == 0x41)
                         fPortFound = true;
                     break;
                 #endregion
 
                 #region Set Name
-                case SerialMessage.MessageType.Set_name:
+                case SerialMessage.MessageType.SET_OUTPUT_CURRENT:
                     break;
                 #endregion
 
                 #region Restore Defaults
-                case SerialMessage.MessageType.Restore_defaults:
+                case SerialMessage.MessageType.SET_DEVICE_SETTINGS:
                     break;
                 #endregion
 
                 #region Send Firmware
-                case SerialMessage.MessageType.Send_firmware:
+                case SerialMessage.MessageType.FW_ACK:
                     SendFirmwareRow();
                    
                     break;
                 #endregion
 
                 #region Firmware NACK
-                case SerialMessage.MessageType.Firmware_nack:
+                case SerialMessage.MessageType.FW_NACK:
                     MessageBox.Show("Firmware NACK Received!");
                     break;
                 #endregion
@@ -263,7 +263,7 @@ namespace ValdeVan
 
         private void DataTimer_Tick(object sender, EventArgs e)
         {
-           SP.SendMessage((byte)SerialMessage.MessageType.Send_current_settings,null,0);
+           SP.SendMessage((byte)SerialMessage.MessageType.READ_CURRENT_DATA,null,0);
         }
         #endregion
 
@@ -278,7 +278,7 @@ namespace ValdeVan
                 
                 SP.PortName = cbComPorts.SelectedItem.ToString();
                 SP.Open();
-                SP.SendMessage((byte)SerialMessage.MessageType.Get_token, null, 0);
+                SP.SendMessage((byte)SerialMessage.MessageType.DETECT_PORT, null, 0);
                 while (fPortFound == false)
                 {
                     int t2 = Environment.TickCount;
@@ -304,7 +304,7 @@ namespace ValdeVan
                     btnFWUpdate.Enabled = true;
                     lblConnectionStatus.Text = "Status: Connected";
                     lblConnectionStatus.ForeColor = Color.Green;
-                    SP.SendMessage((byte)SerialMessage.MessageType.Send_info, null, 0);
+                    SP.SendMessage((byte)SerialMessage.MessageType.READ_DEVICE_INFO, null, 0);
                 }
             }
                 //Connected state
@@ -343,7 +343,7 @@ namespace ValdeVan
                         SP.Close();
                     SP.PortName = port;
                     SP.Open();
-                    SP.SendMessage((byte)SerialMessage.MessageType.Get_token, null, 0);
+                    SP.SendMessage((byte)SerialMessage.MessageType.DETECT_PORT, null, 0);
                     while (fPortFound == false)
                     {
                         int t2 = Environment.TickCount;
@@ -366,7 +366,7 @@ namespace ValdeVan
                         btnFWUpdate.Enabled = true;
                         lblConnectionStatus.Text = "Status: Connected";
                         lblConnectionStatus.ForeColor = Color.Green;
-                        SP.SendMessage((byte)SerialMessage.MessageType.Send_info, null, 0);
+                        SP.SendMessage((byte)SerialMessage.MessageType.READ_DEVICE_INFO, null, 0);
                         break;
                     }
                 }
@@ -684,7 +684,7 @@ namespace ValdeVan
 
             Byte[] abData = new Byte[DevSettings.GetSize()];
             DevSettings.DeviceSettings_WriteSettingsToArray(ref abData);
-            SP.SendMessage((byte)SerialMessage.MessageType.Send_all_settings, abData, DevSettings.GetSize());
+            SP.SendMessage((byte)SerialMessage.MessageType.SET_DEVICE_SETTINGS, abData, DevSettings.GetSize());
             MessageBox.Show("Settings updated...", "Update Settings", MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
         #endregion
@@ -692,7 +692,7 @@ namespace ValdeVan
         #region Button Click Events
         private void btnReadSettings_Click(object sender, EventArgs e)
         {
-            SP.SendMessage((byte)SerialMessage.MessageType.Send_all_settings, null, 0);
+            SP.SendMessage((byte)SerialMessage.MessageType.READ_CURRENT_DEVICE_SETTINGS, null, 0);
         }
 
         private void btnWriteSettings_Click(object sender, EventArgs e)
@@ -801,7 +801,7 @@ namespace ValdeVan
                 Byte[] abData = new Byte[1];
                 abData[0] = (byte)(cbCh1Test.SelectedIndex & 0xf);
                 abData[0] |= (byte)((cbCh2Test.SelectedIndex & 0xf) << 4);
-                SP.SendMessage((byte)SerialMessage.MessageType.Write_token, abData, 1);
+                SP.SendMessage((byte)SerialMessage.MessageType.CURRENT_TEST_MODE, abData, 1);
             }
             else
             {
@@ -810,7 +810,7 @@ namespace ValdeVan
                 cbCh2Test.Enabled = true;
                 Byte[] abData = new Byte[1];
                 abData[0] = 0;
-                SP.SendMessage((byte)SerialMessage.MessageType.Write_token, abData, 1);
+                SP.SendMessage((byte)SerialMessage.MessageType.CURRENT_TEST_MODE, abData, 1);
             }
 
         }
@@ -833,7 +833,7 @@ namespace ValdeVan
                 return;
             }
             DataTimer.Stop();
-            SP.SendMessage((byte)SerialMessage.MessageType.Send_firmware, null, 0);
+            SP.SendMessage((byte)SerialMessage.MessageType.FW_ACK, null, 0);
             gabFirmware = File.ReadAllBytes(txtFwFile.Text);
             giFWRowTotal = (gabFirmware.Length - 5) / 192;
             giFWRowRemainder = (gabFirmware.Length-5 )% 192;
@@ -852,14 +852,14 @@ namespace ValdeVan
             if (giFWRowCount < (giFWRowTotal))
             {
                 Array.Copy(gabFirmware, giFWRowCount * 192, abTemp, 0, 192);
-                SP.SendMessage((byte)SerialMessage.MessageType.Firmware_row, abTemp, 192);
+                SP.SendMessage((byte)SerialMessage.MessageType.FW_DATA, abTemp, 192);
             }
             else
             { //Write remainder
                 if (giFWRowRemainder > 0)
                 {
                     Array.Copy(gabFirmware, giFWRowCount * 192, abTemp, 0, giFWRowRemainder);
-                    SP.SendMessage((byte)SerialMessage.MessageType.Firmware_row, abTemp, Convert.ToUInt16(giFWRowRemainder));
+                    SP.SendMessage((byte)SerialMessage.MessageType.FW_DATA, abTemp, Convert.ToUInt16(giFWRowRemainder));
                 }
 
             }
