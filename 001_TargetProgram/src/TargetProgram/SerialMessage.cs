@@ -33,6 +33,32 @@ namespace ZALDATIA
 
         }
 
+        public new void Open()
+        {
+            base.Open();
+            if (Type.GetType("Mono.Runtime") != null)
+                new System.Threading.Thread(message_PollReceived) { IsBackground = true }.Start();
+        }
+
+        // Mono never raises DataReceived: hand waiting bytes to message_DataReceived while this port stays open
+        void message_PollReceived()
+        {
+            try
+            {
+                System.IO.Stream oStream = this.BaseStream;
+                while (this.IsOpen && this.BaseStream == oStream)
+                {
+                    if (this.BytesToRead > 0)
+                        message_DataReceived(this, null);
+                    else
+                        System.Threading.Thread.Sleep(5);
+                }
+            }
+            catch (Exception)
+            {
+            }
+        }
+
         public void SendMessage(byte MsgType, byte[] abMsgBody, ushort iLength)
         {
             try
