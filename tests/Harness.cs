@@ -32,6 +32,11 @@ namespace ZALDATIA.Tests
             return Find<Control>(form, name).Text;
         }
 
+        public static void Tab(Form form, string name)
+        {
+            Find<TabControl>(form, "tabCtrl").SelectedTab = Find<TabPage>(form, name);
+        }
+
         public static void Click(Form form, string name)
         {
             Find<Button>(form, name).PerformClick();
@@ -47,6 +52,38 @@ namespace ZALDATIA.Tests
                 Thread.Sleep(10);
             }
             return until();
+        }
+
+        // What a settings field shows, as text: a list's chosen index, a box's tick, the checked errors.
+        public static string Shown(Form form, string name)
+        {
+            Control control = Find<Control>(form, name);
+            if (control is CheckedListBox)
+                return string.Join(",", ((CheckedListBox)control).CheckedIndices.Cast<int>());
+            if (control is ComboBox)
+                return ((ComboBox)control).SelectedIndex.ToString();
+            if (control is CheckBox)
+                return ((CheckBox)control).Checked.ToString();
+            if (control is NumericUpDown)
+                return ((NumericUpDown)control).Value.ToString();
+            return control.Text;
+        }
+
+        // Sets a settings field as a user would, from the same text that Shown gives.
+        public static void Set(Form form, string name, string value)
+        {
+            Control control = Find<Control>(form, name);
+            if (control is CheckedListBox)
+                for (int i = 0; i < ((CheckedListBox)control).Items.Count; i++)
+                    ((CheckedListBox)control).SetItemChecked(i, value.Split(',').Contains(i.ToString()));
+            else if (control is ComboBox)
+                ((ComboBox)control).SelectedIndex = int.Parse(value);
+            else if (control is CheckBox)
+                ((CheckBox)control).Checked = bool.Parse(value);
+            else if (control is NumericUpDown)
+                ((NumericUpDown)control).Value = decimal.Parse(value);
+            else
+                control.Text = value;
         }
 
         public static void Connect(Form form, string port)
@@ -155,7 +192,8 @@ namespace ZALDATIA.Tests
         {
             if (!process.HasExited)
                 Process.Start("kill", "-TERM " + process.Id).WaitForExit();
-            process.WaitForExit(3000);
+            if (!process.WaitForExit(3000))
+                process.Kill();
         }
     }
 }

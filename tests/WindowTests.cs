@@ -57,8 +57,7 @@ namespace ZALDATIA.Tests
         {
             using (Form form = Ui.Open())
             {
-                TabControl tabs = Ui.Find<TabControl>(form, "tabCtrl");
-                tabs.SelectedTab = Ui.Find<TabPage>(form, "tabCalibration");
+                Ui.Tab(form, "tabCalibration");
                 CheckBox expert = Ui.Find<CheckBox>(form, "chCh1Expert");
                 string[] asFields = { "txtIout1CalOffset", "txtIout2CalSlope", "txtCh1Meas4mA", "txtCh2Meas20mA", "lblCalOff1", "btnCalcCal", "btnResetCal" };
 

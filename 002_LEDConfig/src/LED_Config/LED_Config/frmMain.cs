@@ -483,6 +483,8 @@ namespace ValdeVan
             cbCh2DataSelection.SelectedIndex = DevSettings.DeviceParams.Current2.bAssignment;
             cbCh1DataRange.SelectedIndex = DevSettings.DeviceParams.Current1.bRange;
             cbCh2DataRange.SelectedIndex = DevSettings.DeviceParams.Current2.bRange;
+            cbIout1OnError.SelectedIndex = DevSettings.DeviceParams.Current1.bOnError;
+            cbIout2OnError.SelectedIndex = DevSettings.DeviceParams.Current2.bOnError;
             txtCh1RangeMax.Text = DevSettings.DeviceParams.Current1.flMax.ToString("0.0");
             txtCh2RangeMax.Text = DevSettings.DeviceParams.Current2.flMax.ToString("0.0");
             txtCh1RangeMin.Text = DevSettings.DeviceParams.Current1.flMin.ToString("0.0");
