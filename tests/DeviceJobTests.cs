@@ -44,6 +44,13 @@ namespace ZALDATIA.Tests
             return abData;
         }
 
+        static void ConnectAndEnterOffDefaults(Form form, Stub device)
+        {
+            Ui.Connect(form, device.Port);
+            for (int i = 0; i < asOffDefaultFields.GetLength(0); i++)
+                Ui.Set(form, asOffDefaultFields[i, 0], asOffDefaultFields[i, 1]);
+        }
+
         [Test]
         public void ReadSettingsFillsEveryTab()
         {
@@ -65,15 +72,13 @@ namespace ZALDATIA.Tests
             using (Stub device = Stub.Device("/dev/ttyUSB14"))
             using (Form form = Ui.Open())
             {
-                Ui.Connect(form, device.Port);
-                for (int i = 0; i < asOffDefaultFields.GetLength(0); i++)
-                    Ui.Set(form, asOffDefaultFields[i, 0], asOffDefaultFields[i, 1]);
+                ConnectAndEnterOffDefaults(form, device);
                 using (Boxes boxes = new Boxes("Yes"))
                 {
                     Ui.Click(form, "btnWriteSettings");
                     CollectionAssert.AreEqual(new[] { "Are you sure?", "Settings updated..." }, boxes.Texts);
                 }
-                Assert.IsTrue(device.Received("frame type=9 len=86"));
+                Assert.IsTrue(Ui.Pump(() => File.Exists(device.SettingsFile) && new FileInfo(device.SettingsFile).Length == 86));
                 CollectionAssert.AreEqual(Bytes(OffDefaults(uint.Parse(DateTime.Today.ToString("ddMMyyyy")))), File.ReadAllBytes(device.SettingsFile));
 
                 using (Boxes boxes = new Boxes("No"))
@@ -92,9 +97,7 @@ namespace ZALDATIA.Tests
             using (Stub device = Stub.Device("/dev/ttyUSB15"))
             using (Form form = Ui.Open())
             {
-                Ui.Connect(form, device.Port);
-                for (int i = 0; i < asOffDefaultFields.GetLength(0); i++)
-                    Ui.Set(form, asOffDefaultFields[i, 0], asOffDefaultFields[i, 1]);
+                ConnectAndEnterOffDefaults(form, device);
                 using (new Boxes("Yes"))
                     Ui.Click(form, "btnRestoreDefaults");
                 Assert.AreEqual("Temperature (°C)", Ui.Text(form, "cbDisplaySlot1"));
@@ -159,6 +162,7 @@ namespace ZALDATIA.Tests
                 Ui.Find<TextBox>(form, "txtFwFile").Text = path;
                 Ui.Click(form, "btnFWUpdate");
                 Assert.IsTrue(device.Received("frame type=3 len=50"));
+                Assert.IsTrue(Ui.Pump(() => new FileInfo(device.FirmwareFile).Length == 2 * 192 + 50));
                 Assert.AreEqual(2, device.Count("frame type=3 len=192"));
                 CollectionAssert.AreEqual(File.ReadAllBytes(path).Take(2 * 192 + 50), File.ReadAllBytes(device.FirmwareFile));
             }
