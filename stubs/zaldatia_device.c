@@ -189,8 +189,7 @@ int main(int argc, char **argv)
             FILE *f = fopen(settings_path, "rb");
             if (f)
             {
-                if (fread(reply, 1, SETTINGS_SIZE, f) == 0)
-                    memset(reply, 0, SETTINGS_SIZE);
+                fread(reply, 1, SETTINGS_SIZE, f); /* a new or short flash reads as zeros */
                 fclose(f);
             }
             send_frame(READ_CURRENT_DEVICE_SETTINGS, reply, SETTINGS_SIZE);

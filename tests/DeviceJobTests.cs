@@ -137,14 +137,9 @@ namespace ZALDATIA.Tests
         static string FirmwareFile(int iLength, bool fGoodChecksum)
         {
             byte[] abFile = Enumerable.Range(0, iLength).Select(i => (byte)(i * 7 + i / 256)).ToArray();
-            byte bA = 0, bB = 0;
-            for (int i = 0; i < iLength - 2; i++)
-            {
-                bA += abFile[i];
-                bB += bA;
-            }
-            abFile[iLength - 2] = (byte)(fGoodChecksum ? bA : bA + 1);
-            abFile[iLength - 1] = bB;
+            byte[] abChecksum = Ui.Checksum(abFile, iLength - 2);
+            abFile[iLength - 2] = (byte)(fGoodChecksum ? abChecksum[0] : abChecksum[0] + 1);
+            abFile[iLength - 1] = abChecksum[1];
             string path = Path.Combine(Stub.Dir, "test-" + iLength + ".FW");
             File.WriteAllBytes(path, abFile);
             return path;

@@ -86,6 +86,18 @@ namespace ZALDATIA.Tests
                 control.Text = value;
         }
 
+        // The protocol's and the firmware file's checksum over the first iLength bytes: { low, high }.
+        public static byte[] Checksum(byte[] abData, int iLength)
+        {
+            byte bLo = 0, bHi = 0;
+            for (int i = 0; i < iLength; i++)
+            {
+                bLo += abData[i];
+                bHi += bLo;
+            }
+            return new[] { bLo, bHi };
+        }
+
         public static void Connect(Form form, string port)
         {
             Find<ComboBox>(form, "cbComPorts").SelectedItem = port;
@@ -122,8 +134,7 @@ namespace ZALDATIA.Tests
             {
                 if (box.GetType().Name != "MessageBoxForm" || !box.Visible || !answered.Add(box))
                     continue;
-                lock (Texts)
-                    Texts.Add((string)box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(box));
+                Texts.Add((string)box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(box));
                 string answer = answers.Count > 0 ? answers.Dequeue() : "OK";
                 box.Controls.OfType<Button>().Single(b => b.Text.Replace("&", "") == answer).PerformClick();
             }
@@ -131,7 +142,7 @@ namespace ZALDATIA.Tests
 
         public bool Shown(string text)
         {
-            return Ui.Pump(() => { lock (Texts) return Texts.Contains(text); });
+            return Ui.Pump(() => Texts.Contains(text));
         }
 
         public void Dispose()
@@ -153,8 +164,8 @@ namespace ZALDATIA.Tests
         public Stub(string port, string program, string args)
         {
             Port = port;
-            SettingsFile = Path.Combine(Dir, Path.GetFileName(port) + "-settings.bin");
-            FirmwareFile = Path.Combine(Dir, Path.GetFileName(port) + "-firmware.bin");
+            SettingsFile = FileFor(port, "settings");
+            FirmwareFile = FileFor(port, "firmware");
             ProcessStartInfo info = new ProcessStartInfo(program, args) { UseShellExecute = false, RedirectStandardOutput = true };
             info.EnvironmentVariables.Remove("LD_PRELOAD");
             process = Process.Start(info);
@@ -163,12 +174,17 @@ namespace ZALDATIA.Tests
             Assert.IsTrue(Ui.Pump(() => File.Exists(port)), "no " + port);
         }
 
-        // The device stand-in on its own link, with its own settings and firmware files.
+        static string FileFor(string port, string what)
+        {
+            return Path.Combine(Dir, Path.GetFileName(port) + "-" + what + ".bin");
+        }
+
+        // The device stand-in on its own link, with its own settings (new: all zero) and firmware files.
         public static Stub Device(string port, string args = "")
         {
-            File.Delete(Path.Combine(Dir, Path.GetFileName(port) + "-settings.bin"));
+            File.Delete(FileFor(port, "settings"));
             return new Stub(port, Path.Combine(Dir, "zaldatia_device"),
-                string.Format("-p {0} -s {1}/{2}-settings.bin -f {1}/{2}-firmware.bin {3}", port, Dir, Path.GetFileName(port), args));
+                string.Format("-p {0} -s {1} -f {2} {3}", port, FileFor(port, "settings"), FileFor(port, "firmware"), args));
         }
 
         // A pair of linked ports where nothing answers (socat).

@@ -75,14 +75,9 @@ namespace ZALDATIA.Tests
         static byte[] Frame(byte bStart, byte bType, byte[] abBody, int iChecksumError, byte bEnd)
         {
             byte[] abFrame = new byte[] { bStart, bType, (byte)abBody.Length, 0 }.Concat(abBody).Concat(new byte[] { 0, 0, bEnd }).ToArray();
-            byte bHi = 0, bLo = 0;
-            for (int i = 0; i < abBody.Length + 4; i++)
-            {
-                bHi += abFrame[i];
-                bLo += bHi;
-            }
-            abFrame[abBody.Length + 4] = (byte)(bHi + iChecksumError);
-            abFrame[abBody.Length + 5] = bLo;
+            byte[] abChecksum = Ui.Checksum(abFrame, abBody.Length + 4);
+            abFrame[abBody.Length + 4] = (byte)(abChecksum[0] + iChecksumError);
+            abFrame[abBody.Length + 5] = abChecksum[1];
             return abFrame;
         }
 
