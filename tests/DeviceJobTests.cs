@@ -176,14 +176,17 @@ namespace ZALDATIA.Tests
                 Assert.IsTrue(boxes.Shown("Please select a firmware file!"));
                 Assert.AreEqual(0, device.Count("frame type=11 len=0"));
 
+                Ui.Find<TextBox>(form, "txtFwFile").Text = FirmwareFile(192 + 10 + 5, false);
+                Ui.Click(form, "btnFWUpdate");
+                Assert.IsTrue(boxes.Shown("Checksum Failed!"));
+                int iReadings = device.Count("frame type=4 len=0");
+                Assert.IsTrue(Ui.Pump(() => device.Count("frame type=4 len=0") > iReadings + 1), "live readings go on");
+                Assert.AreEqual(0, device.Count("frame type=11 len=0"));
+
                 Ui.Find<TextBox>(form, "txtFwFile").Text = FirmwareFile(192 + 20 + 5, true);
                 Ui.Click(form, "btnFWUpdate");
                 Assert.IsTrue(boxes.Shown("Firmware NACK Received!"));
                 Assert.AreEqual(0, new FileInfo(device.FirmwareFile).Length);
-
-                Ui.Find<TextBox>(form, "txtFwFile").Text = FirmwareFile(192 + 10 + 5, false);
-                Ui.Click(form, "btnFWUpdate");
-                Assert.IsTrue(boxes.Shown("Checksum Failed!"));
             }
         }
     }

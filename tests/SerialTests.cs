@@ -16,7 +16,9 @@ namespace ZALDATIA.Tests
             using (Stub device = Stub.Device("/dev/ttyUSB10", "-v 1.2.3 -n 20261210042 -r 21.5,45.25,9.1,5.02,23.9"))
             using (Form form = Ui.Open())
             {
+                Assert.IsFalse(Ui.Find<Button>(form, "btnFWUpdate").Enabled);
                 Ui.Connect(form, device.Port);
+                Assert.IsTrue(Ui.Find<Button>(form, "btnFWUpdate").Enabled);
                 Assert.IsTrue(Ui.Pump(() => Ui.Text(form, "lblFWVersion") == "V1.2.3"));
                 Assert.AreEqual("20261210042", Ui.Text(form, "lblSerialNumber"));
                 Assert.IsTrue(Ui.Pump(() => Ui.Text(form, "lblTemperature") == "21.50 °C", 1000));
@@ -27,6 +29,7 @@ namespace ZALDATIA.Tests
                 Assert.AreEqual("Status: Not connected", Ui.Text(form, "lblConnectionStatus"));
                 Assert.AreEqual("Connect", Ui.Text(form, "btnConnect"));
                 Assert.IsTrue(Ui.Find<ComboBox>(form, "cbComPorts").Enabled);
+                Assert.IsFalse(Ui.Find<Button>(form, "btnFWUpdate").Enabled);
             }
         }
 

@@ -1133,6 +1133,7 @@ namespace ValdeVan
             // 
             // btnFWUpdate
             // 
+            this.btnFWUpdate.Enabled = false;
             this.btnFWUpdate.Location = new System.Drawing.Point(298, 61);
             this.btnFWUpdate.Name = "btnFWUpdate";
             this.btnFWUpdate.Size = new System.Drawing.Size(75, 23);

@@ -321,6 +321,7 @@ namespace ValdeVan
                     btnReadSettings.Enabled = false;
                     btnWriteSettings.Enabled = false;
                     btnRestoreDefaults.Enabled = false;
+                    btnFWUpdate.Enabled = false;
                     lblConnectionStatus.Text = "Status: Not connected";
                     lblConnectionStatus.ForeColor = System.Drawing.Color.Black;
                 }
@@ -834,8 +835,6 @@ namespace ValdeVan
                 MessageBox.Show("Please select a firmware file!", "Firmware File", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return;
             }
-            DataTimer.Stop();
-            SP.SendMessage((byte)SerialMessage.MessageType.FW_ACK, null, 0);
             gabFirmware = File.ReadAllBytes(txtFwFile.Text);
             giFWRowTotal = (gabFirmware.Length - 5) / 192;
             giFWRowRemainder = (gabFirmware.Length-5 )% 192;
@@ -845,7 +844,10 @@ namespace ValdeVan
                 ((sChecksumCalc & 0xFF)) != gabFirmware[gabFirmware.Length - 2])
             {
                 MessageBox.Show("Checksum Failed!");
+                return;
             }
+            DataTimer.Stop();
+            SP.SendMessage((byte)SerialMessage.MessageType.FW_ACK, null, 0);
         }
 
         private void SendFirmwareRow()
