@@ -34,21 +34,40 @@ namespace ZALDATIA.Tests
         }
 
         [Test]
-        public void ConnectWhereNothingAnswersSaysNoDeviceFound()
+        public void ConnectWithNoPortNoAnswerOrAPortGoneSaysNotConnected()
         {
             using (Stub.Pair("/dev/ttyUSB20", "/tmp/zaldatia-peer20"))
+            using (Stub device = Stub.Device("/dev/ttyUSB22"))
             using (Form form = Ui.Open())
             {
+                Ui.Find<ComboBox>(form, "cbComPorts").SelectedIndex = -1;
+                Ui.Click(form, "btnConnect");
+                Assert.AreEqual("Status: Not connected", Ui.Text(form, "lblConnectionStatus"));
+
                 Ui.Find<ComboBox>(form, "cbComPorts").SelectedItem = "/dev/ttyUSB20";
                 Ui.Click(form, "btnConnect");
                 Assert.AreEqual("No device found on /dev/ttyUSB20", Ui.Text(form, "lblConnectionStatus"));
+                Assert.AreEqual("Connect", Ui.Text(form, "btnConnect"));
+
+                device.Dispose();
+                Ui.Find<ComboBox>(form, "cbComPorts").SelectedItem = device.Port;
+                Ui.Click(form, "btnConnect");
+                Assert.AreEqual("No device found on /dev/ttyUSB22", Ui.Text(form, "lblConnectionStatus"));
                 Assert.AreEqual("Connect", Ui.Text(form, "btnConnect"));
             }
         }
 
         [Test]
-        public void AutoDetectFindsTheDevicePort()
+        public void AutoDetectFindsTheDevicePortOrSaysNoneAnswers()
         {
+            using (Stub.Pair("/dev/ttyUSB24", "/tmp/zaldatia-peer24"))
+            using (Form form = Ui.Open())
+            {
+                Ui.Click(form, "btnAutoDetect");
+                Assert.AreEqual("No device found", Ui.Text(form, "lblConnectionStatus"));
+                Ui.Click(form, "btnConnect");
+                Assert.AreEqual("No device found on " + Ui.Text(form, "cbComPorts"), Ui.Text(form, "lblConnectionStatus"));
+            }
             using (Stub device = Stub.Device("/dev/ttyUSB11"))
             using (Form form = Ui.Open())
             {

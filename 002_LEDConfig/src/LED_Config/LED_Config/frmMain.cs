@@ -272,12 +272,21 @@ namespace ValdeVan
         {
             
             //Disconnected state
-            if (SP.IsOpen == false && btnConnect.Text == "Connect")
+            if (SP.IsOpen == false && btnConnect.Text == "Connect" && cbComPorts.SelectedItem != null)
             {
                 int t1 = Environment.TickCount;
                 
                 SP.PortName = cbComPorts.SelectedItem.ToString();
-                SP.Open();
+                try
+                {
+                    SP.Open();
+                }
+                catch (Exception)
+                {
+                    lblConnectionStatus.Text = "No device found on " + SP.PortName;
+                    lblConnectionStatus.ForeColor = Color.Red;
+                    return;
+                }
                 SP.SendMessage((byte)SerialMessage.MessageType.DETECT_PORT, null, 0);
                 while (fPortFound == false)
                 {
@@ -375,6 +384,13 @@ namespace ValdeVan
                 {
  
                 }
+            }
+            if (fPortFound == false)
+            {
+                if (SP.IsOpen == true)
+                    SP.Close();
+                lblConnectionStatus.Text = "No device found";
+                lblConnectionStatus.ForeColor = Color.Red;
             }
         }
         #endregion
