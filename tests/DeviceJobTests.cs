@@ -44,9 +44,8 @@ namespace ZALDATIA.Tests
             return abData;
         }
 
-        static void ConnectAndEnterOffDefaults(Form form, Stub device)
+        static void EnterOffDefaults(Form form)
         {
-            Ui.Connect(form, device.Port);
             for (int i = 0; i < asOffDefaultFields.GetLength(0); i++)
                 Ui.Set(form, asOffDefaultFields[i, 0], asOffDefaultFields[i, 1]);
         }
@@ -72,7 +71,14 @@ namespace ZALDATIA.Tests
             using (Stub device = Stub.Device("/dev/ttyUSB14"))
             using (Form form = Ui.Open())
             {
-                ConnectAndEnterOffDefaults(form, device);
+                Ui.Connect(form, device.Port);
+                using (Boxes boxes = new Boxes("Yes"))
+                {
+                    Ui.Click(form, "btnWriteSettings");
+                    Assert.AreEqual(2, boxes.Texts.Count);
+                    CollectionAssert.DoesNotContain(boxes.Texts, "Settings updated...");
+                }
+                EnterOffDefaults(form);
                 using (Boxes boxes = new Boxes("Yes"))
                 {
                     Ui.Click(form, "btnWriteSettings");
@@ -97,7 +103,8 @@ namespace ZALDATIA.Tests
             using (Stub device = Stub.Device("/dev/ttyUSB15"))
             using (Form form = Ui.Open())
             {
-                ConnectAndEnterOffDefaults(form, device);
+                Ui.Connect(form, device.Port);
+                EnterOffDefaults(form);
                 using (new Boxes("Yes"))
                     Ui.Click(form, "btnRestoreDefaults");
                 Assert.AreEqual("Temperature (°C)", Ui.Text(form, "cbDisplaySlot1"));

@@ -718,7 +718,16 @@ namespace ValdeVan
         {
             DialogResult result = MessageBox.Show("Are you sure?", "Update Settings", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
             if (result == DialogResult.Yes)
-                SendSettings();
+            {
+                try
+                {
+                    SendSettings();
+                }
+                catch (Exception ex)
+                {
+                    MessageBox.Show(ex.Message, "Update Settings", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }
+            }
         }
         #endregion
 
