@@ -183,6 +183,10 @@ namespace ZALDATIA.Tests
                 Assert.IsTrue(boxes.Shown("Please select a firmware file!"));
                 Assert.AreEqual(0, device.Count("frame type=11 len=0"));
 
+                Ui.Find<TextBox>(form, "txtFwFile").Text = Path.Combine(Stub.Dir, "missing.FW");
+                Ui.Click(form, "btnFWUpdate");
+                Assert.IsTrue(Ui.Pump(() => boxes.Texts.Count == 2 && boxes.Texts[1].StartsWith("Could not find file")));
+
                 Ui.Find<TextBox>(form, "txtFwFile").Text = FirmwareFile(192 + 10 + 5, false);
                 Ui.Click(form, "btnFWUpdate");
                 Assert.IsTrue(boxes.Shown("Checksum Failed!"));

@@ -860,7 +860,15 @@ namespace ValdeVan
                 MessageBox.Show("Please select a firmware file!", "Firmware File", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return;
             }
-            gabFirmware = File.ReadAllBytes(txtFwFile.Text);
+            try
+            {
+                gabFirmware = File.ReadAllBytes(txtFwFile.Text);
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, "Firmware File", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                return;
+            }
             giFWRowTotal = (gabFirmware.Length - 5) / 192;
             giFWRowRemainder = (gabFirmware.Length-5 )% 192;
             giFWRowCount = 0;
