@@ -70,6 +70,13 @@ namespace ZALDATIA.Tests
                 Assert.AreEqual(16 / 15.8, Convert.ToDouble(Ui.Text(form, "txtIout1CalSlope")), 1e-5);
                 Assert.AreEqual("0", Ui.Text(form, "txtIout2CalOffset"));
                 Assert.AreEqual("1", Ui.Text(form, "txtIout2CalSlope"));
+                Ui.Find<TextBox>(form, "txtCh2Meas4mA").Text = "";
+                using (Boxes boxes = new Boxes())
+                {
+                    Ui.Click(form, "btnCalcCal");
+                    Assert.IsTrue(Ui.Pump(() => boxes.Texts.Count == 1));
+                }
+                Assert.AreEqual("0", Ui.Text(form, "txtIout2CalOffset"));
 
                 Ui.Click(form, "btnResetCal");
                 CollectionAssert.AreEqual(new[] { "4.0", "20.0", "0", "1" },

@@ -922,15 +922,22 @@ namespace ValdeVan
 
         private void btnCalcCal_Click(object sender, EventArgs e)
         {
-            float flOffset1 = 4.0f - Convert.ToSingle(txtCh1Meas4mA.Text);
-            float flOffset2 = 4.0f - Convert.ToSingle(txtCh2Meas4mA.Text);
-            float flSlope1 = 16.0f / (Convert.ToSingle(txtCh1Meas20mA.Text) - Convert.ToSingle(txtCh1Meas4mA.Text));
-            float flSlope2 = 16.0f / (Convert.ToSingle(txtCh2Meas20mA.Text) - Convert.ToSingle(txtCh2Meas4mA.Text));
+            try
+            {
+                float flOffset1 = 4.0f - Convert.ToSingle(txtCh1Meas4mA.Text);
+                float flOffset2 = 4.0f - Convert.ToSingle(txtCh2Meas4mA.Text);
+                float flSlope1 = 16.0f / (Convert.ToSingle(txtCh1Meas20mA.Text) - Convert.ToSingle(txtCh1Meas4mA.Text));
+                float flSlope2 = 16.0f / (Convert.ToSingle(txtCh2Meas20mA.Text) - Convert.ToSingle(txtCh2Meas4mA.Text));
 
-            txtIout1CalOffset.Text = flOffset1.ToString();
-            txtIout2CalOffset.Text = flOffset2.ToString();
-            txtIout1CalSlope.Text = flSlope1.ToString();
-            txtIout2CalSlope.Text = flSlope2.ToString();
+                txtIout1CalOffset.Text = flOffset1.ToString();
+                txtIout2CalOffset.Text = flOffset2.ToString();
+                txtIout1CalSlope.Text = flSlope1.ToString();
+                txtIout2CalSlope.Text = flSlope2.ToString();
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, "Calibration", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
             
         }
 
