@@ -5,7 +5,7 @@
 # It uses $DISPLAY; on a machine without a display: xvfb-run -a ./run.sh
 set -e
 cd "$(dirname "$0")"
-EXE=002_LEDConfig/src/LED_Config/LED_Config/bin/Debug/LED_Config.exe
+EXE=src/ValdeVan/bin/Debug/LED_Config.exe
 [ -f $EXE ] && [ -x stubs/build/zaldatia_device ] || ./build.sh
 stubs/build/zaldatia_device -p /dev/ttyUSB0 -s stubs/build/settings.bin -f stubs/build/firmware.bin $DEVICE_ARGS &
 DEVICE=$!
