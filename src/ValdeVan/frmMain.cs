@@ -135,19 +135,19 @@ namespace ValdeVan
                 Byte[] abHumidity = new Byte[4];
                 Byte[] abDewpoint = new Byte[4];
                 Byte[] abVbus = new Byte[4];
-                Byte[] abVbat = new Byte[4];
+                Byte[] ab24VRail = new Byte[4];
 
                 Array.Copy(abBody, 0, abTemperature, 0, 4);
                 Array.Copy(abBody, 4, abHumidity, 0, 4);
                 Array.Copy(abBody, 8, abDewpoint, 0, 4);
                 Array.Copy(abBody, 12, abVbus, 0, 4);
-                Array.Copy(abBody, 16, abVbat, 0, 4);
+                Array.Copy(abBody, 16, ab24VRail, 0, 4);
 
                 flCurrentTemp = BitConverter.ToSingle(abTemperature, 0);
                 flCurrentRH = BitConverter.ToSingle(abHumidity, 0);
                 flCurrentDP = BitConverter.ToSingle(abDewpoint, 0);
                 flCurrentVbus = BitConverter.ToSingle(abVbus, 0);
-                flCurrent24VRail = BitConverter.ToSingle(abVbat, 0);
+                flCurrent24VRail = BitConverter.ToSingle(ab24VRail, 0);
 
                 lblTemperature.Text = flCurrentTemp.ToString("0.00") + " °C";
                 lblRH.Text = flCurrentRH.ToString("0.00") + " %";
@@ -274,7 +274,7 @@ namespace ValdeVan
             //Disconnected state
             if (SP.IsOpen == false && btnConnect.Text == "Connect" && cbComPorts.SelectedItem != null)
             {
-                int t1 = Environment.TickCount;
+                int iTimeStart = Environment.TickCount;
                 
                 SP.PortName = cbComPorts.SelectedItem.ToString();
                 try
@@ -290,8 +290,8 @@ namespace ValdeVan
                 SP.SendMessage((byte)SerialMessage.MessageType.DETECT_PORT, null, 0);
                 while (fPortFound == false)
                 {
-                    int t2 = Environment.TickCount;
-                    if (t2 > t1 + 100)
+                    int iTimeNow = Environment.TickCount;
+                    if (iTimeNow > iTimeStart + 100)
                     {
                         lblConnectionStatus.Text = "No device found on " + SP.PortName;
                         lblConnectionStatus.ForeColor = Color.Red;
@@ -345,7 +345,7 @@ namespace ValdeVan
 
             foreach (string port in cbComPorts.Items)
             {
-                int t1 = Environment.TickCount;
+                int iTimeStart = Environment.TickCount;
                 cbComPorts.SelectedItem = port;
                 try
                 {
@@ -356,8 +356,8 @@ namespace ValdeVan
                     SP.SendMessage((byte)SerialMessage.MessageType.DETECT_PORT, null, 0);
                     while (fPortFound == false)
                     {
-                        int t2 = Environment.TickCount;
-                        if (t2 > t1 + 500)
+                        int iTimeNow = Environment.TickCount;
+                        if (iTimeNow > iTimeStart + 500)
                         {
                             break;
                         }
@@ -513,33 +513,33 @@ namespace ValdeVan
             #endregion
 
             #region GP LED settings
-            float t1 = DevSettings.DeviceParams.GPLed1.iUpperLimit;
-            t1 /= 10;
-            float t2 = DevSettings.DeviceParams.GPLed1.iLowerLimit;
-            t2 /= 10;
-            float t3 = DevSettings.DeviceParams.GPLed1.iHysteresis;
-            t3 /= 10;
+            float flUpperLimit = DevSettings.DeviceParams.GPLed1.iUpperLimit;
+            flUpperLimit /= 10;
+            float flLowerLimit = DevSettings.DeviceParams.GPLed1.iLowerLimit;
+            flLowerLimit /= 10;
+            float flHysteresis = DevSettings.DeviceParams.GPLed1.iHysteresis;
+            flHysteresis /= 10;
             cbGPLED1Assignment.SelectedIndex = DevSettings.DeviceParams.GPLed1.bAssignment;
             cbGPLED1Source.SelectedIndex = DevSettings.DeviceParams.GPLed1.bSource;
-            txtGPLED1UpperThreshold.Text = t1.ToString();
-            txtGPLED1LowerThreshold.Text = t2.ToString();
-            txtGPLED1Hysteresis.Text = t3.ToString();
+            txtGPLED1UpperThreshold.Text = flUpperLimit.ToString();
+            txtGPLED1LowerThreshold.Text = flLowerLimit.ToString();
+            txtGPLED1Hysteresis.Text = flHysteresis.ToString();
             if ((DevSettings.DeviceParams.GPLed1.bSetting & 0x01) != 0)
                 chGPLED1Invert.Checked = true;
             else
                 chGPLED1Invert.Checked = false;
 
-             t1 = DevSettings.DeviceParams.GPLed2.iUpperLimit;
-            t1 /= 10;
-             t2 = DevSettings.DeviceParams.GPLed2.iLowerLimit;
-            t2 /= 10;
-             t3 = DevSettings.DeviceParams.GPLed2.iHysteresis;
-            t3 /= 10;
+             flUpperLimit = DevSettings.DeviceParams.GPLed2.iUpperLimit;
+            flUpperLimit /= 10;
+             flLowerLimit = DevSettings.DeviceParams.GPLed2.iLowerLimit;
+            flLowerLimit /= 10;
+             flHysteresis = DevSettings.DeviceParams.GPLed2.iHysteresis;
+            flHysteresis /= 10;
             cbGPLED2Assignment.SelectedIndex = DevSettings.DeviceParams.GPLed2.bAssignment;
             cbGPLED2Source.SelectedIndex = DevSettings.DeviceParams.GPLed2.bSource;
-            txtGPLED2UpperThreshold.Text = t1.ToString();
-            txtGPLED2LowerThreshold.Text = t2.ToString();
-            txtGPLED2Hysteresis.Text = t3.ToString();
+            txtGPLED2UpperThreshold.Text = flUpperLimit.ToString();
+            txtGPLED2LowerThreshold.Text = flLowerLimit.ToString();
+            txtGPLED2Hysteresis.Text = flHysteresis.ToString();
             if ((DevSettings.DeviceParams.GPLed2.bSetting & 0x01) != 0)
                 chGPLED2Invert.Checked = true;
             else
@@ -547,34 +547,34 @@ namespace ValdeVan
             #endregion
 
             #region GP output settings
-             t1 = DevSettings.DeviceParams.GPOut1.iUpperLimit;
-            t1 /= 10;
-             t2 = DevSettings.DeviceParams.GPOut1.iLowerLimit;
-            t2 /= 10;
-             t3 = DevSettings.DeviceParams.GPOut1.iHysteresis;
-            t3 /= 10;
+             flUpperLimit = DevSettings.DeviceParams.GPOut1.iUpperLimit;
+            flUpperLimit /= 10;
+             flLowerLimit = DevSettings.DeviceParams.GPOut1.iLowerLimit;
+            flLowerLimit /= 10;
+             flHysteresis = DevSettings.DeviceParams.GPOut1.iHysteresis;
+            flHysteresis /= 10;
             cbGPO1Assignment.SelectedIndex = DevSettings.DeviceParams.GPOut1.bAssignment;
             cbGPO1Source.SelectedIndex = DevSettings.DeviceParams.GPOut1.bSource;
-            txtGPO1UpperThreshold.Text = t1.ToString();
-            txtGPO1LowerThreshold.Text = t2.ToString();
-            txtGPO1Hysteresis.Text = t3.ToString();
+            txtGPO1UpperThreshold.Text = flUpperLimit.ToString();
+            txtGPO1LowerThreshold.Text = flLowerLimit.ToString();
+            txtGPO1Hysteresis.Text = flHysteresis.ToString();
             if ((DevSettings.DeviceParams.GPOut1.bSetting & 0x01) != 0)
                 chGPO1Invert.Checked = true;
             else
                 chGPO1Invert.Checked = false;
 
 
-             t1 = DevSettings.DeviceParams.GPOut2.iUpperLimit;
-            t1 /= 10;
-             t2 = DevSettings.DeviceParams.GPOut2.iLowerLimit;
-            t2 /= 10;
-             t3 = DevSettings.DeviceParams.GPOut2.iHysteresis;
-            t3 /= 10;
+             flUpperLimit = DevSettings.DeviceParams.GPOut2.iUpperLimit;
+            flUpperLimit /= 10;
+             flLowerLimit = DevSettings.DeviceParams.GPOut2.iLowerLimit;
+            flLowerLimit /= 10;
+             flHysteresis = DevSettings.DeviceParams.GPOut2.iHysteresis;
+            flHysteresis /= 10;
             cbGPO2Assignment.SelectedIndex = DevSettings.DeviceParams.GPOut2.bAssignment;
             cbGPO2Source.SelectedIndex = DevSettings.DeviceParams.GPOut2.bSource;
-            txtGPO2UpperThreshold.Text = t1.ToString();
-            txtGPO2LowerThreshold.Text = t2.ToString();
-            txtGPO2Hysteresis.Text = t3.ToString();
+            txtGPO2UpperThreshold.Text = flUpperLimit.ToString();
+            txtGPO2LowerThreshold.Text = flLowerLimit.ToString();
+            txtGPO2Hysteresis.Text = flHysteresis.ToString();
             if ((DevSettings.DeviceParams.GPOut2.bSetting & 0x01)!=0)
                 chGPO2Invert.Checked = true;
             else
