@@ -490,7 +490,7 @@ namespace ValdeVan
             cbDisplaySlot1.SelectedIndex = DevSettings.DeviceParams.Display.bSlot1;
             cbDisplaySlot2.SelectedIndex = DevSettings.DeviceParams.Display.bSlot2;
             cbDisplaySlot3.SelectedIndex = DevSettings.DeviceParams.Display.bSlot3;
-            numDisplayTime.Value = (byte)DevSettings.DeviceParams.Display.bPeriod;
+            numDisplayTime.Value = DevSettings.DeviceParams.Display.bPeriod;
             numBlankTime.Value = DevSettings.DeviceParams.Display.bBlankPeriod;
             numAntiflicker.Value = DevSettings.DeviceParams.Display.bAntiFlicker;
             #endregion

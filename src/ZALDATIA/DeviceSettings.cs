@@ -171,7 +171,7 @@ namespace ZALDATIA
             DeviceParams.Current1.bOnError = 0;
             DeviceParams.Current1.flMax = 100.0f;
             DeviceParams.Current1.flMin = 0.0f;
-            DeviceParams.Current1.flCalOffset = 00.0f;
+            DeviceParams.Current1.flCalOffset = 0.0f;
             DeviceParams.Current1.flCalSlope = 1.0f;
             DeviceParams.Current2.bAssignment = 2;
             DeviceParams.Current2.bRange = 0;
@@ -204,9 +204,9 @@ namespace ZALDATIA
             DeviceParams.GPLed2.iUpperLimit = 0;
             DeviceParams.GPLed2.iLowerLimit = 0;
             DeviceParams.GPLed2.iHysteresis = 0;
-            DeviceParams.ErrorSource.bErrorSource1 = (byte)0;
-            DeviceParams.ErrorSource.bErrorSource2 = (byte)0;
-            DeviceParams.ManufactureDate = (uint)0;
+            DeviceParams.ErrorSource.bErrorSource1 = 0;
+            DeviceParams.ErrorSource.bErrorSource2 = 0;
+            DeviceParams.ManufactureDate = 0;
         }
 
         public string[] asSource = new string[]
