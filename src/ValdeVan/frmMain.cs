@@ -524,7 +524,7 @@ namespace ValdeVan
             txtGPLED1UpperThreshold.Text = flUpperLimit.ToString();
             txtGPLED1LowerThreshold.Text = flLowerLimit.ToString();
             txtGPLED1Hysteresis.Text = flHysteresis.ToString();
-            if ((DevSettings.DeviceParams.GPLed1.bSetting & 0x01) != 0)
+            if ((DevSettings.DeviceParams.GPLed1.bSetting & (byte)DeviceSettings.SettingFlags.Inverted) != 0)
                 chGPLED1Invert.Checked = true;
             else
                 chGPLED1Invert.Checked = false;
@@ -540,7 +540,7 @@ namespace ValdeVan
             txtGPLED2UpperThreshold.Text = flUpperLimit.ToString();
             txtGPLED2LowerThreshold.Text = flLowerLimit.ToString();
             txtGPLED2Hysteresis.Text = flHysteresis.ToString();
-            if ((DevSettings.DeviceParams.GPLed2.bSetting & 0x01) != 0)
+            if ((DevSettings.DeviceParams.GPLed2.bSetting & (byte)DeviceSettings.SettingFlags.Inverted) != 0)
                 chGPLED2Invert.Checked = true;
             else
                 chGPLED2Invert.Checked = false;
@@ -558,7 +558,7 @@ namespace ValdeVan
             txtGPO1UpperThreshold.Text = flUpperLimit.ToString();
             txtGPO1LowerThreshold.Text = flLowerLimit.ToString();
             txtGPO1Hysteresis.Text = flHysteresis.ToString();
-            if ((DevSettings.DeviceParams.GPOut1.bSetting & 0x01) != 0)
+            if ((DevSettings.DeviceParams.GPOut1.bSetting & (byte)DeviceSettings.SettingFlags.Inverted) != 0)
                 chGPO1Invert.Checked = true;
             else
                 chGPO1Invert.Checked = false;
@@ -575,7 +575,7 @@ namespace ValdeVan
             txtGPO2UpperThreshold.Text = flUpperLimit.ToString();
             txtGPO2LowerThreshold.Text = flLowerLimit.ToString();
             txtGPO2Hysteresis.Text = flHysteresis.ToString();
-            if ((DevSettings.DeviceParams.GPOut2.bSetting & 0x01)!=0)
+            if ((DevSettings.DeviceParams.GPOut2.bSetting & (byte)DeviceSettings.SettingFlags.Inverted)!=0)
                 chGPO2Invert.Checked = true;
             else
                 chGPO2Invert.Checked = false;
@@ -643,9 +643,9 @@ namespace ValdeVan
             DevSettings.DeviceParams.GPLed1.iLowerLimit = (Convert.ToInt16((Convert.ToSingle(txtGPLED1LowerThreshold.Text) * 10)));
             DevSettings.DeviceParams.GPLed1.iHysteresis = (Convert.ToUInt16((Convert.ToSingle(txtGPLED1Hysteresis.Text) * 10)));
             if (chGPLED1Invert.Checked == true)
-                DevSettings.DeviceParams.GPLed1.bSetting |= 0x01;
+                DevSettings.DeviceParams.GPLed1.bSetting |= (byte)DeviceSettings.SettingFlags.Inverted;
             else
-                DevSettings.DeviceParams.GPLed1.bSetting &= 0xFE;
+                DevSettings.DeviceParams.GPLed1.bSetting &= (byte)~DeviceSettings.SettingFlags.Inverted;
 
             DevSettings.DeviceParams.GPLed2.bAssignment = (byte)cbGPLED2Assignment.SelectedIndex;
             DevSettings.DeviceParams.GPLed2.bSource = (byte)cbGPLED2Source.SelectedIndex;
@@ -653,9 +653,9 @@ namespace ValdeVan
             DevSettings.DeviceParams.GPLed2.iLowerLimit = (Convert.ToInt16((Convert.ToSingle(txtGPLED2LowerThreshold.Text) * 10)));
             DevSettings.DeviceParams.GPLed2.iHysteresis = (Convert.ToUInt16((Convert.ToSingle(txtGPLED2Hysteresis.Text) * 10)));
             if (chGPLED2Invert.Checked == true)
-                DevSettings.DeviceParams.GPLed2.bSetting |= 0x01;
+                DevSettings.DeviceParams.GPLed2.bSetting |= (byte)DeviceSettings.SettingFlags.Inverted;
             else
-                DevSettings.DeviceParams.GPLed2.bSetting &= 0xFE;
+                DevSettings.DeviceParams.GPLed2.bSetting &= (byte)~DeviceSettings.SettingFlags.Inverted;
             #endregion
 
             #region GP Output Settings
@@ -665,9 +665,9 @@ namespace ValdeVan
             DevSettings.DeviceParams.GPOut1.iLowerLimit = (Convert.ToInt16((Convert.ToSingle(txtGPO1LowerThreshold.Text) * 10)));
             DevSettings.DeviceParams.GPOut1.iHysteresis = (Convert.ToUInt16((Convert.ToSingle(txtGPO1Hysteresis.Text) * 10)));
             if (chGPO1Invert.Checked == true)
-                DevSettings.DeviceParams.GPOut1.bSetting |= 0x01;
+                DevSettings.DeviceParams.GPOut1.bSetting |= (byte)DeviceSettings.SettingFlags.Inverted;
             else
-                DevSettings.DeviceParams.GPOut1.bSetting &= 0xFE;
+                DevSettings.DeviceParams.GPOut1.bSetting &= (byte)~DeviceSettings.SettingFlags.Inverted;
 
             DevSettings.DeviceParams.GPOut2.bAssignment = (byte)cbGPO2Assignment.SelectedIndex;
             DevSettings.DeviceParams.GPOut2.bSource = (byte)cbGPO2Source.SelectedIndex;
@@ -675,9 +675,9 @@ namespace ValdeVan
             DevSettings.DeviceParams.GPOut2.iLowerLimit = (Convert.ToInt16((Convert.ToSingle(txtGPO2LowerThreshold.Text) * 10)));
             DevSettings.DeviceParams.GPOut2.iHysteresis = (Convert.ToUInt16((Convert.ToSingle(txtGPO2Hysteresis.Text) * 10)));
             if (chGPO2Invert.Checked == true)
-                DevSettings.DeviceParams.GPOut2.bSetting |= 0x01;
+                DevSettings.DeviceParams.GPOut2.bSetting |= (byte)DeviceSettings.SettingFlags.Inverted;
             else
-                DevSettings.DeviceParams.GPOut2.bSetting &= 0xFE;
+                DevSettings.DeviceParams.GPOut2.bSetting &= (byte)~DeviceSettings.SettingFlags.Inverted;
 
             #endregion
 
