@@ -216,12 +216,12 @@ namespace ValdeVan
                     break;
                 #endregion
 
-                #region Set Name
+                #region Set Output Current
                 case SerialMessage.MessageType.SET_OUTPUT_CURRENT:
                     break;
                 #endregion
 
-                #region Restore Defaults
+                #region Set Device Settings
                 case SerialMessage.MessageType.SET_DEVICE_SETTINGS:
                     break;
                 #endregion
