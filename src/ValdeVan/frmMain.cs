@@ -291,7 +291,7 @@ namespace ValdeVan
                 while (fPortFound == false)
                 {
                     int iTimeNow = Environment.TickCount;
-                    if (iTimeNow > iTimeStart + 100)
+                    if (iTimeNow - iTimeStart > 100)
                     {
                         lblConnectionStatus.Text = "No device found on " + SP.PortName;
                         lblConnectionStatus.ForeColor = Color.Red;
@@ -357,7 +357,7 @@ namespace ValdeVan
                     while (fPortFound == false)
                     {
                         int iTimeNow = Environment.TickCount;
-                        if (iTimeNow > iTimeStart + 500)
+                        if (iTimeNow - iTimeStart > 500)
                         {
                             break;
                         }

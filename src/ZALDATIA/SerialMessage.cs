@@ -120,7 +120,7 @@ namespace ZALDATIA
             while (this.BytesToRead < 4)
             {
                 iTimeNow = System.Environment.TickCount;
-                if (iTimeNow > (iTimeStart + 3000))
+                if (iTimeNow - iTimeStart > 3000)
                     return;
             }
 
@@ -145,7 +145,7 @@ namespace ZALDATIA
             while (this.BytesToRead < iMsgLen + 3)
             {
                 iTimeNow = System.Environment.TickCount;
-                if (iTimeNow > (iTimeStart + 3000))
+                if (iTimeNow - iTimeStart > 3000)
                     return;
             }
 
